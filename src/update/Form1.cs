@@ -33,6 +33,7 @@ namespace update
         // 日志打印
         private void logAppend(string msg)
         {
+            if (InvokeRequired) { Invoke(new Action<string>(logAppend), msg); return; }
             richTextBox1.AppendText(msg + "\n");
             richTextBox1.ScrollToCaret();
             if (richTextBox1.Lines.Length > 200) { richTextBox1.Clear(); }
@@ -42,10 +43,10 @@ namespace update
         private void Update_soft(object sender, DoWorkEventArgs e)
         {
             string update_zip_path = "./nfc-data/tmp/update.zip";
-            string xml_download_path = "http://203.0.113.10/app/update.zip";
-            string xml_downlad_path_bak1 = "http://www.update-mirror-one.example/app/update.zip";
-            string xml_downlad_path_bak2 = "http://www.update-mirror-two.example/app/update.zip";
-            string xml_downlad_path_bak3 = "http://203.0.113.11/app/update.zip";
+            string xml_download_path = Properties.Settings.Default.xml_download_path;
+            string xml_downlad_path_bak1 = Properties.Settings.Default.xml_downlad_path_bak1;
+            string xml_downlad_path_bak2 = Properties.Settings.Default.xml_downlad_path_bak2;
+            string xml_downlad_path_bak3 = Properties.Settings.Default.xml_downlad_path_bak3;
             int newRandomValue = new System.Random().Next(0, 3);
             string download_path;
             switch (newRandomValue)
