@@ -25,7 +25,7 @@ namespace update
             BackgroundWorker Download_bgworker = new BackgroundWorker();
             Download_bgworker.DoWork += new DoWorkEventHandler(Update_soft);
             Download_bgworker.WorkerReportsProgress = true;
-            Download_bgworker.RunWorkerAsync(new string[] { "newkey" });
+            Shown += delegate { Download_bgworker.RunWorkerAsync(new string[] { "newkey" }); };
 
         }
 
@@ -209,6 +209,11 @@ namespace update
                         System.Threading.Thread.Sleep(500);
                     }
                 }
+            }
+            if (failed_updatelist.Count > 0)
+            {
+                logAppend("升级失败，请重试！");
+                return;
             }
             logAppend("更新完成，将启动软件");
             System.Threading.Thread.Sleep(1000);
