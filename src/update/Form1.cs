@@ -122,14 +122,13 @@ namespace update
             try
             {
                 logAppend("开始解压升级包");
-                string sourcefilename = update_zip_path;
                 string decompressionpath = "./nfc-data/tmp/update";
                 if (Directory.Exists(decompressionpath))
                 {
                     Directory.Delete(decompressionpath, true);
                 }
                 Directory.CreateDirectory(decompressionpath);
-                ZipFile.ExtractToDirectory(sourcefilename, decompressionpath);
+                ZipFile.ExtractToDirectory(update_zip_path, decompressionpath);
                 logAppend("解压完成，开始更新软件");
             }
             catch (Exception ec)
